@@ -114,14 +114,16 @@ namespace UnityEngine
     /// <summary>Ints by key, saved as key=value lines to a file in the working directory.</summary>
     public static class PlayerPrefs
     {
-        private static readonly Dictionary<string, int> values = File.Exists("PlayerPrefs.txt")
-            ? File.ReadAllLines("PlayerPrefs.txt").Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+        private const string path = "PlayerPrefs.txt";
+
+        private static readonly Dictionary<string, int> values = File.Exists(path)
+            ? File.ReadAllLines(path).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
             : new();
 
         public static int GetInt(string key) => values.GetValueOrDefault(key);
 
         public static void SetInt(string key, int value) => values[key] = value;
 
-        public static void Save() => File.WriteAllLines("PlayerPrefs.txt", values.Select(p => p.Key + "=" + p.Value));
+        public static void Save() => File.WriteAllLines(path, values.Select(p => p.Key + "=" + p.Value));
     }
 }

@@ -4,8 +4,6 @@ using Xunit;
 // One class: its tests share the stand-ins' statics, so they run one after another.
 public class JobTests
 {
-    private static Unmute NewUnmute() => new Unmute { t1 = new Texture2D(), t2 = new Texture2D(), touchsound = new AudioClip() };
-
     [Fact]
     public void DialogOpensOnMouseUpNoClosesItYesQuits()
     {
@@ -28,7 +26,7 @@ public class JobTests
     [Fact]
     public void OnlyASavedOneRestoresMuted()
     {
-        var unmute = NewUnmute();
+        var unmute = new Unmute();
         PlayerPrefs.SetInt("muted", 2);
         unmute.Start();
         Assert.False(unmute.muted || AudioListener.pause);
