@@ -5,9 +5,9 @@ using UnityEngine;
 [Serializable]
 public class ShieldTextureScroller : MonoBehaviour
 {
-    public float scrollX = 5f * Time.time;
+    public float scrollX = 5f;
     
-    public float scrollY = 5f * Time.time;
+    public float scrollY = 5f;
     
     /// <summary>
     /// Offsets grow with Time.time; the second texture scrolls twice as fast, e.g. 0.5 versus 1.0.

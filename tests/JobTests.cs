@@ -38,11 +38,12 @@ public class JobTests
     [Fact]
     public void SecondShieldTextureMovesTwiceAsFar()
     {
-        var shield = new ShieldTextureScroller { scrollX = 0.5f, scrollY = 0.25f };
+        Time.time = 0;
+        var shield = new ShieldTextureScroller();
         Time.time = 2;
         shield.Update();
-        Assert.Equal(new Vector2(1, 0.5f), shield.renderer.material.GetTextureOffset("_ShieldTexture"));
-        Assert.Equal(new Vector2(2, 1), shield.renderer.material.GetTextureOffset("_ShieldTex2"));
+        Assert.Equal(new Vector2(10, 10), shield.renderer.material.GetTextureOffset("_ShieldTexture"));
+        Assert.Equal(new Vector2(20, 20), shield.renderer.material.GetTextureOffset("_ShieldTex2"));
     }
 
     [Fact]
