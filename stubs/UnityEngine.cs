@@ -72,8 +72,7 @@ namespace UnityEngine
         private static bool Pressed(Rect r, string what)
         {
             Draw(what, r);
-            var c = click ?? new Vector2(-1, -1);
-            bool hit = c.x >= r.x && c.x < r.x + r.width && c.y >= r.y && c.y < r.y + r.height;
+            bool hit = click is Vector2 c && c.x >= r.x && c.x < r.x + r.width && c.y >= r.y && c.y < r.y + r.height;
             if (hit) click = null;
             return hit;
         }
