@@ -69,8 +69,6 @@ public class Unmute : MonoBehaviour
             PlayerPrefs.Save();
             AudioListener.pause = false;
         }
-        // result is read back but never used.
-        int result = PlayerPrefs.GetInt("muted");
         // The button is offset from screen centre, so it moves with resolution.
         if (GUI.Button(new Rect(UnityEngine.Screen.width / 2 - 130, UnityEngine.Screen.height / 2 - 108, 230, 73), ctext))
         {
