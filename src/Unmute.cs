@@ -70,7 +70,7 @@ public class Unmute : MonoBehaviour
             AudioListener.pause = false;
         }
         // The button is offset from screen centre, so it moves with resolution.
-        if (GUI.Button(new Rect(UnityEngine.Screen.width / 2 - 130, UnityEngine.Screen.height / 2 - 108, 230, 73), ctext))
+        if (GUI.Button(new Rect(Screen.width / 2 - 130, Screen.height / 2 - 108, 230, 73), ctext))
         {
             // Plays before toggling; while paused, the listener may silence this click.
             AudioSource.PlayClipAtPoint(touchsound, this.transform.position);
